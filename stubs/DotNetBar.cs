@@ -26,6 +26,24 @@ namespace DevComponents.DotNetBar
     {
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>
+        /// Mono closes a modal form as soon as its DialogResult is set, which a Button does before
+        /// raising Click; this raises Click first, so the form closes after the handler, as on .NET.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            var result = DialogResult;
+            DialogResult = DialogResult.None;
+            try {
+                base.OnClick(e);
+            }
+            finally {
+                DialogResult = result;
+            }
+            var form = FindForm();
+            if (form != null && result != DialogResult.None) form.DialogResult = result;
+        }
     }
 
     public class LabelX : Label
