@@ -25,6 +25,9 @@ namespace GraphUIExample
         [STAThread]
         static void Main()
         {
+            // As .NET's default does, an error in a handler is shown and the editor goes on; Mono
+            // would end the dialog and lose the edit.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "错误");
             var outer = Rect(0, 0, 800, 500, 0, 1);
             var inners = new List<List<PLPoint>> { Rect(150, 120, 350, 280, -8, 0) };
             var marks = new List<PLMark> {

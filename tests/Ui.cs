@@ -146,10 +146,13 @@ namespace GraphUI.Tests
             Get<TextBox>(f, box).Text = text;
         }
 
-        /// <summary>Clicks a button as a user would; Mono's PerformClick ignores an unfocused form.</summary>
+        /// <summary>Clicks a button, or a ribbon ButtonItem, as a user would; Mono's PerformClick
+        /// ignores an unfocused form.</summary>
         public static void Press(Form f, string button)
         {
-            Call(Get<Button>(f, button), "OnClick", EventArgs.Empty);
+            var item = Get<object>(f, button);
+            Call(item as Button ?? Get<Button>(item, "Button"), "OnClick", EventArgs.Empty);
+            Pump();
         }
 
         public static string[] Rows(EditPL dlg, string grid, int column)
