@@ -18,6 +18,7 @@ namespace ycGraph
         RectangleF _world = new RectangleF(0, 0, 1000, 600);
         float _scale = 1, _ox, _oy;
         PointF _cursor;
+        Point _lastMouse;
         PointF? _highlight;
         int _pointMode = -1;
         Contour _picked;
@@ -248,7 +249,10 @@ namespace ycGraph
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            if (GraphUInterface.Done) return;
+            // Mono repeats a move at the same place when a window near the pointer changes; that
+            // would overwrite a value being typed into a box.
+            if (GraphUInterface.Done || e.Location == _lastMouse) return;
+            _lastMouse = e.Location;
             _cursor = ScreenToWorld(e.Location);
             if (_drawing) {
                 ShowDrawBoxes();

@@ -113,6 +113,14 @@ namespace GraphUI.Tests
             Pump();
         }
 
+        /// <summary>Moves the mouse over the canvas to a point of the drawing.</summary>
+        public static void Move(EditPL dlg, float x, float y)
+        {
+            var p = (PointF)Call(Canvas(dlg), "WorldToScreen", new PointF(x, y));
+            Call(Canvas(dlg), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)Math.Round(p.X), (int)Math.Round(p.Y), 0));
+            Pump();
+        }
+
         /// <summary>Answers the next modal form of type T once it shows: act fills and closes it.</summary>
         public static void Answer<T>(Action<T> act) where T : Form
         {
