@@ -1110,7 +1110,7 @@ namespace GraphUI {
         }
 
         private void ToolStripMenuItem_deleteMeasureDim_Click(object sender, EventArgs e) {
-
+            GraphUInterface.DeleteMeasureDim();
         }
     }
 }

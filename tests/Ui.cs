@@ -140,6 +140,16 @@ namespace GraphUI.Tests
             timer.Start();
         }
 
+        /// <summary>Chooses a file in the next open-file dialog.</summary>
+        public static void AnswerFile(string path)
+        {
+            Answer(f => f.GetType().Name == "DialogForm", f => {
+                var dialog = Get<object>(f, "owner");
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Call(Get<Button>(dialog, "openSaveButton"), "OnClick", EventArgs.Empty);
+            });
+        }
+
         /// <summary>Answers the next message box with result, and records its text.</summary>
         public static void AnswerMessage(DialogResult result, List<string> texts = null)
         {
