@@ -51,7 +51,7 @@ namespace GraphUI.Tests
         }
 
         [Fact]
-        public void ACancelledDialogOrAClickOnNoVertexChangesNothing()
+        public void ACancelledDialogAClickOnNoVertexOrAnEmptyLengthChangesNothing()
         {
             Ui.Run(() => {
                 var dlg = Ui.Open();
@@ -59,6 +59,12 @@ namespace GraphUI.Tests
                 Ui.Answer<ChamferSetting>(f => Ui.Press(f, "buttonX_Cancel"));
                 Ui.Click(dlg, 800, 500);
                 Assert.Null(Ui.Get<object>(Ui.Canvas(dlg), "_picked"));
+                Ui.Answer<ChamferSetting>(f => {
+                    Ui.Type(f, "textBoxX1", "");
+                    Ui.Press(f, "buttonX_Ok");
+                });
+                var error = Assert.ThrowsAny<System.Exception>(() => Ui.Click(dlg, 800, 500));
+                Assert.IsType<System.FormatException>(error.GetBaseException());
                 bool asked = false;
                 Ui.Answer<ChamferSetting>(f => { asked = true; Ui.Press(f, "buttonX_Cancel"); });
                 Ui.Click(dlg, 400, 250);
