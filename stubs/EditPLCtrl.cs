@@ -549,7 +549,7 @@ namespace ycGraph
         /// <summary>The value boxes of the shape being drawn, measured to the cursor.</summary>
         void ShowDrawBoxes()
         {
-            if ((_lineType == 0 || _lineType == 1) && _draft.Count > 0 && _draft.Last().lineType == 0 && _lineType == 0) {
+            if (_lineType == 0 && _draft.Count > 0 && _draft.Last().lineType == 0) {
                 var last = Geo.P(_draft.Last());
                 ShowBoxes(new List<EditBoxPoint> { Box(last, _cursor, Geo.Dist(last, _cursor)) }, 2);
             }
@@ -790,9 +790,8 @@ namespace ycGraph
                     var s = WorldToScreen(_highlight.Value);
                     g.FillEllipse(Brushes.Red, s.X - 5, s.Y - 5, 10, 10);
                 }
-                if (!string.IsNullOrEmpty(GraphUInterface.DirectionText) && outer != null) {
-                    var o = outer.Outline;
-                    var s = WorldToScreen(new PointF((o.Min(p => p.X) + o.Max(p => p.X)) / 2, (o.Min(p => p.Y) + o.Max(p => p.Y)) / 2));
+                if (!string.IsNullOrEmpty(GraphUInterface.DirectionText) && GraphUInterface.DirectionAt != null) {
+                    var s = WorldToScreen(GraphUInterface.DirectionAt.Value);
                     using (var big = new Font(Font.FontFamily, 12)) {
                         var size = g.MeasureString(GraphUInterface.DirectionText, big);
                         g.DrawString(GraphUInterface.DirectionText, big, Brushes.DarkSlateGray, s.X - size.Width / 2, s.Y - size.Height / 2);

@@ -166,6 +166,7 @@ namespace ycGraph
         internal static List<PLMark> SelectedMarks = new List<PLMark>();
         internal static int SelectedMeasure = -1;
         internal static string DirectionText;
+        internal static PointF? DirectionAt;
         internal static bool Done;
 
         internal static void Start(EditPLCtrl ctrl)
@@ -179,6 +180,7 @@ namespace ycGraph
             SelectedMarks.Clear();
             SelectedMeasure = -1;
             DirectionText = null;
+            DirectionAt = null;
         }
 
         internal static Contour NewContour(List<PLPoint> pts)
@@ -228,6 +230,8 @@ namespace ycGraph
         public static void CreateDirectionText(List<PLPoint> outer, string direction, string name)
         {
             DirectionText = string.IsNullOrEmpty(name) ? direction : name + " (" + direction + ")";
+            DirectionAt = outer == null || outer.Count == 0 ? (PointF?)null : new PointF(
+                (outer.Min(p => p.pt._x) + outer.Max(p => p.pt._x)) / 2, (outer.Min(p => p.pt._y) + outer.Max(p => p.pt._y)) / 2);
             Ctrl?.Invalidate();
         }
 
