@@ -226,12 +226,17 @@ namespace DevComponents.DotNetBar.SuperGrid
                 if (e.RowIndex >= 0) RowMouseDown?.Invoke(this, new GridRowMouseEventArgs { GridRow = (GridRow)_view.Rows[e.RowIndex].Tag, Button = e.Button });
             };
             _view.Click += (s, e) => OnClick(e);
-            // Raised after the edit has ended, so a handler may rebuild the rows.
+            // Raised after the edit has ended, so a handler may rebuild the rows, with the edited
+            // row selected again: Enter has moved the selection to the next row by then.
             _view.CellValueChanged += (s, e) => {
                 var row = e.RowIndex < 0 ? null : _view.Rows[e.RowIndex].Tag as GridRow;
                 if (row == null) return;
                 var cell = row[e.ColumnIndex];
-                BeginInvoke(new Action(() => CellValueChanged?.Invoke(this, new GridCellValueChangedEventArgs { GridCell = cell })));
+                BeginInvoke(new Action(() => {
+                    _view.ClearSelection();
+                    row.IsSelected = true;
+                    CellValueChanged?.Invoke(this, new GridCellValueChangedEventArgs { GridCell = cell });
+                }));
             };
         }
 

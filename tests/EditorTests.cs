@@ -61,10 +61,11 @@ namespace GraphUI.Tests
             Ui.Run(() => {
                 var dlg = Ui.Open();
                 Ui.Click(dlg, 250, 200);
-                var points = Grid(dlg, "superGridControl_Point");
-                var row = (GridRow)points.Rows[1];
-                points.Select(row);
-                row[5].Value = "2.5";
+                var view = Ui.Get<DataGridView>(Grid(dlg, "superGridControl_Point"), "_view");
+                view.CurrentCell = view.Rows[1].Cells[5];
+                view.BeginEdit(true);
+                view.EditingControl.Text = "2.5";
+                Ui.Call(view, "ProcessDialogKey", Keys.Enter);
                 Ui.Pump();
                 Assert.Equal("150,120,-8,0,0;350,120,-8,2.5,0;350,280,-8,0,0;150,280,-8,0,0", Ui.Points(GraphUInterface.GetPLInnerPointArray()[0]));
                 Assert.Equal("2.5", Ui.Rows(dlg, "superGridControl_Point", 5)[1]);
