@@ -721,10 +721,10 @@ namespace ycGraph
             if (GraphUInterface.HistoryIndex < GraphUInterface.History.Count - 1) GraphUInterface.Restore(GraphUInterface.HistoryIndex + 1);
         }
 
-        /// <summary>Clears contours, marks, auxiliary lines and measurements, as one undoable change.</summary>
+        /// <summary>Clears contours, auxiliary lines and measurements, keeping the marks, as one undoable change.</summary>
         public void ClearAll()
         {
-            GraphUInterface.Scene = new State();
+            GraphUInterface.Scene = new State { Marks = Scene.Marks };
             GraphUInterface.Notify(true);
         }
 

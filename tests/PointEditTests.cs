@@ -172,11 +172,13 @@ namespace GraphUI.Tests
                 Ui.Press(dlg, "buttonItem_Clear");
                 Assert.Empty(Ui.Rows(dlg, "superGridControl_CC", 1));
                 Assert.Empty(GraphUInterface.GetPLPointArray());
+                Assert.Equal(600f, GraphUInterface.GetAllPLMarks().Single().pos_x);
 
                 Ui.Press(dlg, "buttonItem_Restore");
                 Assert.Equal(new[] { "外轮廓", "内轮廓1" }, Ui.Rows(dlg, "superGridControl_CC", 1));
                 Assert.Equal(Panel, Outer());
                 Assert.Equal("150,120,-8,0,0;350,120,-8,0,0;350,280,-8,0,0;150,280,-8,0,0", Ui.Points(GraphUInterface.GetPLInnerPointArray().Single()));
+                Assert.Equal(600f, GraphUInterface.GetAllPLMarks().Single().pos_x);
 
                 Ui.Press(dlg, "buttonItem_Undo");
                 Assert.Empty(GraphUInterface.GetPLPointArray());
