@@ -27,7 +27,7 @@ namespace GraphUI
 
         /// <summary>
         /// Parsed on every read, so empty or non-numeric text throws FormatException instead of
-        /// giving a default.
+        /// giving a default; OK keeps the dialog open until both lengths parse.
         /// </summary>
         public float ChamferLength1
         {
@@ -110,6 +110,7 @@ namespace GraphUI
             base.Name = "ChamferSetting";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
+            base.FormClosing += (s, e) => NumberInput.CheckOnOk(this, e, this.textBoxX1, this.textBoxX2);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -129,6 +129,7 @@ namespace GraphUI
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "轮廓深度编辑";
             base.Activated += new EventHandler(this.ContourDepthForm_Activated);
+            base.FormClosing += (s, e) => NumberInput.CheckOnOk(this, e, this.textBoxX_ContourDepth);
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -114,13 +114,14 @@ namespace GraphUI
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "切角";
+            base.FormClosing += (s, e) => NumberInput.CheckOnOk(this, e, this.textBoxX1, this.textBoxX2);
             base.ResumeLayout(false);
             base.PerformLayout();
         }
 
         /// <summary>
         /// Both boxes start as "0", so an untouched field reads as 0, while other non-numeric text
-        /// makes float.Parse throw.
+        /// makes float.Parse throw; OK keeps the dialog open until both parse.
         /// </summary>
         public float CutLength1
         {

@@ -60,7 +60,7 @@ namespace GraphUI {
         private const int WS_EX_TRANSPARENT = 0x00000020;
         private const int GWL_STYLE = (-16);
         private const int GWL_EXSTYLE = (-20);
-        private const int LWA_ALPHA = 0;
+        private const int LWA_ALPHA = 2;
 
         public DimBoxFrm(EditBoxPoint WinPos, int nIndex, int[] nControl, int nType){
             _nEditIndex = nIndex;
@@ -79,9 +79,9 @@ namespace GraphUI {
 
         public void SetPenetrate() {
             uint oldLong = GetWindowLong(this.Handle, GWL_EXSTYLE);
-            // The extended style becomes exactly these two flags. The transparent flag lets mouse
+            // These two flags are added to the extended style. The transparent flag lets mouse
             // input pass through to the canvas.
-            uint newVar = SetWindowLong(this.Handle, GWL_EXSTYLE, WS_EX_LAYERED | WS_EX_TRANSPARENT);
+            uint newVar = SetWindowLong(this.Handle, GWL_EXSTYLE, oldLong | WS_EX_LAYERED | WS_EX_TRANSPARENT);
             SetLayeredWindowAttributes(this.Handle, 0, 100, LWA_ALPHA);
         }
 
@@ -96,14 +96,15 @@ namespace GraphUI {
                     // No Tab report for index 0.
                     if (_nEditIndex == 0) break;
                     string sVal = textBox_DimText.Text;
-                    // Empty text is skipped because float.Parse throws on it.
-                    if ("" == sVal) break;
-                    _EditWallLengthEvent.Invoke(_nEditType, _nValueIndex, float.Parse(sVal));
+                    float fTab;
+                    // Empty or unparsable text, such as "." or "1-", is skipped.
+                    if (!float.TryParse(sVal, out fTab)) break;
+                    _EditWallLengthEvent.Invoke(_nEditType, _nValueIndex, fTab);
                     break;
                 case Keys.Enter:
                     string text = textBox_DimText.Text;
-                    if ("" != text){
-                        float val = float.Parse(text);
+                    float val;
+                    if (float.TryParse(text, out val)){
                         _EditWallLengthEvent.Invoke(_nEditType, _nValueIndex, val);
                     }
                     

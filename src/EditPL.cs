@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Linq;
 using DevComponents.DotNetBar;
@@ -236,11 +237,12 @@ namespace GraphUI {
             for (int i = 0; i < nEdit; i++) {
                 lstPoint[i].x = origin_Point.X + lstPoint[i].x;
                 lstPoint[i].y = origin_Point.Y - lstPoint[i].y;
+                // Once all eight boxes are used, the remaining points get none.
+                if (nValidEdit == ListDimBox.Count()) continue;
 
                 ListDimBox[nValidEdit]._isFocus = false;
                 // Only points strictly inside the panel get a box. Boxes are packed from index 0,
-                // so the box index and the point index can differ. ListDimBox holds eight boxes,
-                // so no more than eight points may fall inside at once.
+                // so the box index and the point index can differ.
                 if (lstPoint[i].x > nRect[0] && lstPoint[i].x < nRect[2] && lstPoint[i].y > nRect[1] && lstPoint[i].y < nRect[3]) {
                     if (ListDimBox[nValidEdit].UpdateWin(lstPoint[i].fVal)) {
                         ListDimBox[nValidEdit].Invalidate();
@@ -273,7 +275,7 @@ namespace GraphUI {
 
             // Boxes beyond nEdit were already hidden by HideEdieWinEx. This hides the ones
             // reserved for points that fell outside the panel.
-            int nHideCount = nEdit - nValidEdit;
+            int nHideCount = Math.Min(nEdit, ListDimBox.Count()) - nValidEdit;
             if (nHideCount > 0) {
                 for (int i = 0; i < nHideCount; i++) {
                     ListDimBox[nValidEdit + i].Hide();
@@ -1017,8 +1019,9 @@ namespace GraphUI {
                 pt.pt._x = pt.pt._x - minx - ((maxx - minx) / 2.0f);
                 pt.pt._y = pt.pt._y - miny - ((maxy - miny) / 2.0f);
                 // Each point is stored as "fb,lineType,x,y,z" and points are joined with ';'. The
-                // trailing ';' is trimmed below. Every point gets the same z.
-                string str = pt.fb.ToString() + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString() + "," + pt.pt._y.ToString() + "," + z.ToString() + ";"; ;
+                // trailing ';' is trimmed below. Every point gets the same z. Numbers are written
+                // with '.' whatever the culture, so they hold no extra ','.
+                string str = pt.fb.ToString(CultureInfo.InvariantCulture) + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString(CultureInfo.InvariantCulture) + "," + pt.pt._y.ToString(CultureInfo.InvariantCulture) + "," + z.ToString(CultureInfo.InvariantCulture) + ";"; ;
                 strTmp += str;
             }
             mark.size_z = z;
@@ -1062,7 +1065,7 @@ namespace GraphUI {
             foreach (var pt in dxf.OutLineList) {
                 pt.pt._x = pt.pt._x - minx - ((maxx - minx) / 2.0f);
                 pt.pt._y = pt.pt._y - miny - ((maxy - miny) / 2.0f);
-                string str = pt.fb.ToString() + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString() + "," + pt.pt._y.ToString() + "," + z.ToString() + ";"; ;
+                string str = pt.fb.ToString(CultureInfo.InvariantCulture) + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString(CultureInfo.InvariantCulture) + "," + pt.pt._y.ToString(CultureInfo.InvariantCulture) + "," + z.ToString(CultureInfo.InvariantCulture) + ";"; ;
                 strTmp += str;
             }
             mark.depth = z;

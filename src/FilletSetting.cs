@@ -32,7 +32,7 @@ namespace GraphUI
             get
             {
                 // Parses with the current culture. Empty or non-numeric text throws
-                // FormatException when this is read, not when OK is pressed.
+                // FormatException when this is read; OK keeps the dialog open until it parses.
                 return float.Parse(this.textBoxX1.Text);
             }
             set
@@ -111,6 +111,7 @@ namespace GraphUI
             this.Name = "FilletSetting";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            this.FormClosing += (s, e) => NumberInput.CheckOnOk(this, e, this.textBoxX1);
             this.ResumeLayout(false);
         }
 

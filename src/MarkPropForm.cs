@@ -128,10 +128,20 @@ namespace GraphUI
                 this.textBoxX_Size_y.Text = "0";
             }
 
+            // Non-numeric text in any box saves nothing and keeps the dialog open.
+            float fVal;
+            foreach (var box in new[] { this.textBoxX_Pos_x, this.textBoxX_Pos_y, this.textBoxX_Size_x, this.textBoxX_Size_y, this.textBoxX_Size_z, this.textBoxX_Angle, this.textBoxX_Depth })
+            {
+                if (!String.IsNullOrEmpty(box.Text) && !float.TryParse(box.Text, out fVal))
+                {
+                    MessageBox.Show("请输入正确的数值！");
+                    return;
+                }
+            }
+
             _mark.name = this.textBoxX_Name.Text;
             _mark.faceIndex = this.radioButton_face0.Checked ? 0 : 5;
-            // An empty field keeps the stored value. Non-numeric text throws FormatException. Any
-            // fields assigned before the failing one keep their new values.
+            // An empty field keeps the stored value.
             _mark.pos_x = String.IsNullOrEmpty(this.textBoxX_Pos_x.Text) ? _mark.pos_x : Convert.ToSingle(this.textBoxX_Pos_x.Text);
             _mark.pos_y = String.IsNullOrEmpty(this.textBoxX_Pos_y.Text) ? _mark.pos_y : Convert.ToSingle(this.textBoxX_Pos_y.Text);
             _mark.size_x = String.IsNullOrEmpty(this.textBoxX_Size_x.Text) ? _mark.size_x : Convert.ToSingle(this.textBoxX_Size_x.Text);
@@ -168,12 +178,12 @@ namespace GraphUI
         }
 
         /// <summary>
-        /// In edit mode the close box is turned into a hide so the instance survives. In add mode
-        /// the form closes normally.
+        /// In edit mode the close box is turned into a hide so the instance survives. In add mode,
+        /// and when the owner or the application closes, the form closes normally.
         /// </summary>
         private void MarkPropForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!_isAdd)
+            if (!_isAdd && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 this.Visible = false;

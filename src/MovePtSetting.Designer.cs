@@ -128,6 +128,7 @@ namespace GraphUI
             this.Name = "MovePtSetting";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            this.FormClosing += (s, e) => NumberInput.CheckOnOk(this, e, this.textBoxX1, this.textBoxX2);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -37,7 +37,8 @@ namespace GraphUI
         {
             get
             {
-                // float.Parse throws on empty or non-numeric text.
+                // float.Parse throws on empty or non-numeric text; OK keeps the dialog open until
+                // both boxes parse.
                 return float.Parse(this.textBoxX1.Text);
             }
         }

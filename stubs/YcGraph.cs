@@ -558,8 +558,8 @@ namespace ycGraph
                 foreach (var s in m.dwgFile.Substring(slash + 1).Split(';')) {
                     var f = s.Split(',');
                     pts.Add(new PLPoint {
-                        fb = float.Parse(f[0]), lineType = int.Parse(f[1]),
-                        pt = new Vec3f(m.pos_x + float.Parse(f[2]), m.pos_y + float.Parse(f[3]), float.Parse(f[4]))
+                        fb = float.Parse(f[0], CultureInfo.InvariantCulture), lineType = int.Parse(f[1]),
+                        pt = new Vec3f(m.pos_x + float.Parse(f[2], CultureInfo.InvariantCulture), m.pos_y + float.Parse(f[3], CultureInfo.InvariantCulture), float.Parse(f[4], CultureInfo.InvariantCulture))
                     });
                 }
                 return Flatten(pts);

@@ -53,6 +53,8 @@ namespace GraphUI.Tests
                 Ui.Move(dlg, 600, 50);
                 Assert.True(Boxes(dlg)[0].Visible);
                 Assert.InRange(float.Parse(Boxes(dlg)[0].DimText), 148.5f, 151.5f);
+                TypeInBox(dlg, 0, ".");
+                TypeInBox(dlg, 0, "1.2.", Keys.Tab);
                 TypeInBox(dlg, 0, "200");
                 Ui.Click(dlg, 650, 150);
                 Ui.Click(dlg, 450, 150);
@@ -65,6 +67,13 @@ namespace GraphUI.Tests
 
                 Ui.Press(dlg, "buttonItem_Undo");
                 Assert.Single(GraphUInterface.GetPLInnerPointArray());
+
+                // More points than the eight boxes, the last two off the canvas.
+                var points = Enumerable.Range(0, 10).Select(i => new EditBoxPoint(i < 8 ? 50 + 50 * i : -100, 100, i, 0)).ToList();
+                GraphUInterface._showEditBoxEven(points, 2);
+                Ui.Pump();
+                Assert.Equal(new[] { "0", "1", "2", "3", "4", "5", "6", "7" }, Boxes(dlg).Select(b => b.DimText));
+                Assert.All(Boxes(dlg), b => Assert.True(b.Visible));
             });
         }
 

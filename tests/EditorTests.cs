@@ -167,7 +167,7 @@ namespace GraphUI.Tests
                 box.TextPadding = new Padding(2, 3, 4, 0);
                 var r = default(Rectangle);
                 SendMessage(box.Handle, 178, IntPtr.Zero, ref r);
-                Assert.Equal(new Rectangle(2, 3, 94, box.Height), r);
+                Assert.Equal(new Rectangle(2, 3, 96, box.Height), r);
 
                 var enter = new KeyPressEventArgs('\r');
                 Ui.Call(box, "OnKeyPress", enter);
@@ -179,6 +179,11 @@ namespace GraphUI.Tests
                 Ui.Call(box, "WndProc", paste);
                 Assert.Equal("abcd", box.Text);
                 Assert.Equal("ab\r\ncd", Clipboard.GetText());
+
+                Clipboard.SetText("\r\n");
+                Ui.Call(box, "WndProc", paste);
+                Assert.Equal("abcd", box.Text);
+                Assert.Equal("\r\n", Clipboard.GetText());
             });
         }
     }

@@ -128,6 +128,11 @@ namespace GraphUI.Tests
                 Ui.Pump();
                 Assert.Equal(700f, GraphUInterface.GetAllPLMarks()[0].pos_x);
                 Assert.All(boxes, b => Assert.False(b.Visible));
+
+                boxes[1].DimText = "-";
+                Ui.Call(boxes[1], "textBox_DimText_KeyUp", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal(100f, boxes[1].DimVal);
+                Assert.Equal(700f, GraphUInterface.GetAllPLMarks()[0].pos_x);
             });
         }
 
@@ -143,6 +148,15 @@ namespace GraphUI.Tests
                 Ui.Handler(dlg, "ToolStripMenuItem_editMark_Click");
                 var form = Ui.Get<MarkPropForm>(dlg, "_markFrm");
                 Assert.Equal("a", Ui.Get<TextBox>(form, "textBoxX_Name").Text);
+                var texts = new List<string>();
+                Ui.Type(form, "textBoxX_Name", "c");
+                Ui.Type(form, "textBoxX_Pos_y", "abc");
+                Ui.AnswerMessage(DialogResult.OK, texts);
+                Ui.Press(form, "buttonX_Ok");
+                Assert.Equal(new[] { "请输入正确的数值！" }, texts);
+                Assert.True(form.Visible);
+                Assert.Equal("a", GraphUInterface.GetAllPLMarks()[0].name);
+                Ui.Type(form, "textBoxX_Pos_y", "250");
                 Ui.Type(form, "textBoxX_Pos_x", "500");
                 Ui.Press(form, "buttonX_Ok");
                 Assert.Equal(500f, GraphUInterface.GetAllPLMarks()[0].pos_x);

@@ -59,19 +59,24 @@ namespace GraphUI.Tests
                 Ui.Answer<ChamferSetting>(f => Ui.Press(f, "buttonX_Cancel"));
                 Ui.Click(dlg, 800, 500);
                 Assert.Null(Ui.Get<object>(Ui.Canvas(dlg), "_picked"));
+                var texts = new List<string>();
+                bool keptOpen = false;
                 Ui.Answer<ChamferSetting>(f => {
                     Ui.Type(f, "textBoxX1", "");
+                    Ui.AnswerMessage(DialogResult.OK, texts);
                     Ui.Press(f, "buttonX_Ok");
+                    keptOpen = f.Visible;
+                    Ui.Press(f, "buttonX_Cancel");
                 });
-                var error = Assert.ThrowsAny<System.Exception>(() => Ui.Click(dlg, 800, 500));
-                Assert.IsType<System.FormatException>(error.GetBaseException());
+                Ui.Click(dlg, 800, 500);
+                Assert.Equal(new[] { "请输入正确的数值！" }, texts);
+                Assert.True(keptOpen);
                 bool asked = false;
                 Ui.Answer<ChamferSetting>(f => { asked = true; Ui.Press(f, "buttonX_Cancel"); });
                 Ui.Click(dlg, 400, 250);
                 Assert.False(asked);
                 Assert.Equal(Panel, Outer());
                 Assert.False(Ui.Get<DevComponents.DotNetBar.ButtonItem>(dlg, "buttonItem_Undo").Enabled);
-                Application.OpenForms.OfType<ChamferSetting>().ToList().ForEach(f => f.Close());
             });
         }
 
@@ -113,12 +118,17 @@ namespace GraphUI.Tests
         {
             Ui.Run(() => {
                 var dlg = Ui.Open();
+                var texts = new List<string>();
                 Ui.Answer<MovePtSetting>(f => {
+                    Ui.Type(f, "textBoxX1", "");
+                    Ui.AnswerMessage(DialogResult.OK, texts);
+                    Ui.Press(f, "buttonX_Ok");
                     Ui.Type(f, "textBoxX1", "10");
                     Ui.Type(f, "textBoxX2", "-5");
                     Ui.Press(f, "buttonX_Ok");
                 });
                 Ui.Click(dlg, 800, 500, MouseButtons.Left, 2);
+                Assert.Equal(new[] { "请输入正确的数值！" }, texts);
                 Assert.Equal("0,0,0;800,0,0;810,495,0;0,500,0", Outer());
             });
         }

@@ -13,7 +13,7 @@ namespace GraphUI.LayoutMark
         private const int WS_EX_TRANSPARENT = 0x00000020;//鼠标穿透和不抢焦点
         private const int GWL_STYLE = (-16);
         private const int GWL_EXSTYLE = (-20);
-        private const int LWA_ALPHA = 0;        /// <summary>/// 设置指定窗体的属性         /// </summary>
+        private const int LWA_ALPHA = 2;        /// <summary>/// 设置指定窗体的属性         /// </summary>
         [DllImport("user32", EntryPoint = "SetWindowLong")]
         private static extern uint SetWindowLong(System.IntPtr hwnd, int nIndex, uint dwNewLong);     /// <summary>/// 取出指定窗体的属性         /// </summary>
         [DllImport("user32", EntryPoint = "GetWindowLong")]
@@ -57,10 +57,11 @@ namespace GraphUI.LayoutMark
         }
         public void SetPenetrate()
         {
-            // Layered plus transparent lets mouse clicks pass through to the canvas. Reading
-            // Handle creates the window if needed, so this works from the constructor.
+            // Layered plus transparent, added to the styles the form has, lets mouse clicks pass
+            // through to the canvas. Reading Handle creates the window if needed, so this works
+            // from the constructor.
             uint oldNCustomPType = GetWindowLong(this.Handle, GWL_EXSTYLE);
-            uint dwNewLong1 = (uint)(WS_EX_LAYERED | WS_EX_TRANSPARENT);
+            uint dwNewLong1 = (uint)(oldNCustomPType | WS_EX_LAYERED | WS_EX_TRANSPARENT);
             SetWindowLong(this.Handle, GWL_EXSTYLE, dwNewLong1);
             SetLayeredWindowAttributes(this.Handle, 0, 100, LWA_ALPHA);
         }
@@ -133,15 +134,17 @@ namespace GraphUI.LayoutMark
                     // TextChanged is detached so that writing the trimmed text does not resize the
                     // box.
                     this.textBox_DimText.TextChanged -= new System.EventHandler(this.textBox_DimText_TextChanged);
-                    this.textBox_DimText.Tag = this.textBox_DimText.Text = tmp;
+                    this.textBox_DimText.Text = tmp;
                     this.textBox_DimText.TextChanged += new System.EventHandler(this.textBox_DimText_TextChanged);
 
-                    // Empty or unparsable text commits nothing, yet the box is still hidden.
+                    // Empty or unparsable text commits nothing and keeps the last committed value,
+                    // yet the box is still hidden.
                     if (tmp.Length > 0)
                     {
                         try
                         {
                             float val = float.Parse(tmp);
+                            this.textBox_DimText.Tag = tmp;
                             GraphUInterface.OnDimValueChange(_dir, val, true);
                         }
                         catch(Exception ex)
@@ -195,7 +198,7 @@ namespace GraphUI.LayoutMark
             SetValue(val, true);
             // Grey marks a box disabled by Enable(false), which is not brought forward.
             if (textBox_DimText.BackColor != Color.FromArgb(153, 153, 153)&&
-                IsLocationVaild(this.textBox_DimText.Location))
+                IsLocationVaild(this.Location))
             {
                 Activate();
             }

@@ -144,8 +144,13 @@ namespace GraphUI.LayoutMark
                 {
                     tr= Clipboard.GetText();
                     Clipboard.Clear();
-                    // Remove every CR and LF. For example, "ab\r\ncd" is pasted as "abcd".
-                    Clipboard.SetText(tr.Replace(char.ConvertFromUtf32(13),"").Replace(char.ConvertFromUtf32(10), ""));
+                    // Remove every CR and LF. For example, "ab\r\ncd" is pasted as "abcd". Text of
+                    // line breaks alone leaves the clipboard empty, so nothing is pasted.
+                    string stripped = tr.Replace(char.ConvertFromUtf32(13),"").Replace(char.ConvertFromUtf32(10), "");
+                    if (stripped.Length > 0)
+                    {
+                        Clipboard.SetText(stripped);
+                    }
                     // Restore only when there was text to restore, since an empty original is not
                     // put back.
                     if (tr.Length>0)
@@ -193,13 +198,14 @@ namespace GraphUI.LayoutMark
             }
             Rectangle r = default(Rectangle);
             SendMessage(this.Handle, EM_GETRECT, new IntPtr(0), ref r);
-            // Only Top, Left and Right shape the rectangle, and the height is always the full
-            // control height. For example, Width 100 with Left 2 and Right 3 gives X=2 and width
-            // 95.
+            // The edit control reads the rectangle as left, top, right and bottom, so Width and
+            // Height carry the right and bottom edges. Only Top, Left and Right shape it, and the
+            // bottom is always the control height. For example, Width 100 with Left 2 and Right 3
+            // gives left 2 and right 97.
             r.Y = TextPadding.Top;
             r.X = TextPadding.Left;
             r.Height = this.Height;
-            r.Width = this.Width - TextPadding.Right- TextPadding.Left;
+            r.Width = this.Width - TextPadding.Right;
             SendMessage(this.Handle, EM_SETRECT, IntPtr.Zero, ref r);
 
         }
