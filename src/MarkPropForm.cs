@@ -128,16 +128,10 @@ namespace GraphUI
                 this.textBoxX_Size_y.Text = "0";
             }
 
-            // Non-numeric text in any box saves nothing and keeps the dialog open.
-            float fVal;
-            foreach (var box in new[] { this.textBoxX_Pos_x, this.textBoxX_Pos_y, this.textBoxX_Size_x, this.textBoxX_Size_y, this.textBoxX_Size_z, this.textBoxX_Angle, this.textBoxX_Depth })
-            {
-                if (!String.IsNullOrEmpty(box.Text) && !float.TryParse(box.Text, out fVal))
-                {
-                    MessageBox.Show("请输入正确的数值！");
-                    return;
-                }
-            }
+            // Non-numeric text in any box that is not empty saves nothing and keeps the dialog open.
+            var boxes = new Control[] { this.textBoxX_Pos_x, this.textBoxX_Pos_y, this.textBoxX_Size_x, this.textBoxX_Size_y, this.textBoxX_Size_z, this.textBoxX_Angle, this.textBoxX_Depth };
+            if (!NumberInput.AreNumbers(Array.FindAll(boxes, box => !String.IsNullOrEmpty(box.Text))))
+                return;
 
             _mark.name = this.textBoxX_Name.Text;
             _mark.faceIndex = this.radioButton_face0.Checked ? 0 : 5;

@@ -8,21 +8,32 @@ namespace GraphUI
     static class NumberInput
     {
         /// <summary>
-        /// Keeps a dialog that is closing with OK open, and says so, while a box holds no number,
-        /// so its caller never reads an empty or non-numeric value.
+        /// Keeps a dialog that is closing with OK open while a box holds no number, so its caller
+        /// never reads an empty or non-numeric value.
         /// </summary>
         public static void CheckOnOk(Form dlg, FormClosingEventArgs e, params Control[] boxes)
+        {
+            if (dlg.DialogResult == DialogResult.OK && !AreNumbers(boxes))
+            {
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// True when every box holds a number; else says so to the user.
+        /// </summary>
+        public static bool AreNumbers(params Control[] boxes)
         {
             float fVal;
             foreach (var box in boxes)
             {
-                if (dlg.DialogResult == DialogResult.OK && !float.TryParse(box.Text, out fVal))
+                if (!float.TryParse(box.Text, out fVal))
                 {
                     MessageBox.Show("请输入正确的数值！", "提示");
-                    e.Cancel = true;
-                    return;
+                    return false;
                 }
             }
+            return true;
         }
     }
 }
