@@ -96,7 +96,7 @@ namespace GraphUI
             base.AcceptButton = this.buttonX_Ok;
             manager.ApplyResources(this, "$this");
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0xe1, 0xeb, 0xf7);
+            this.BackColor = Color.FromArgb(225, 235, 247);
             base.CancelButton = this.buttonX_Cancel;
             base.Controls.Add(this.label1);
             base.Controls.Add(this.textBoxX2);
