@@ -27,7 +27,7 @@ namespace GraphUI
             this.InitializeComponent();
             // Only the magnitude is shown, so -2.5 appears as 2.5 with back checked.
             this.textBoxX_ContourDepth.Text = Math.Abs(contourDepth).ToString();
-            if (contourDepth < 0.0)
+            if (contourDepth < 0)
             {
                 this.radioButton_Back.Checked = true;
             }
@@ -139,8 +139,7 @@ namespace GraphUI
         /// </summary>
         private void textBoxX_ContourDepth_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char keyChar = e.KeyChar;
-            switch (keyChar)
+            switch (e.KeyChar)
             {
                 case '0':
                 case '1':
@@ -167,12 +166,12 @@ namespace GraphUI
             get
             {
                 // Example: text 2.5 with back checked returns -2.5.
-                int num = 1;
+                int sign = 1;
                 if (!this.radioButton_front.Checked)
                 {
-                    num = -1;
+                    sign = -1;
                 }
-                return (float.Parse(this.textBoxX_ContourDepth.Text) * num);
+                return float.Parse(this.textBoxX_ContourDepth.Text) * sign;
             }
         }
     }
