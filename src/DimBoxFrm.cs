@@ -81,7 +81,7 @@ namespace GraphUI {
             uint oldLong = GetWindowLong(this.Handle, GWL_EXSTYLE);
             // These two flags are added to the extended style. The transparent flag lets mouse
             // input pass through to the canvas.
-            uint newVar = SetWindowLong(this.Handle, GWL_EXSTYLE, oldLong | WS_EX_LAYERED | WS_EX_TRANSPARENT);
+            SetWindowLong(this.Handle, GWL_EXSTYLE, oldLong | WS_EX_LAYERED | WS_EX_TRANSPARENT);
             SetLayeredWindowAttributes(this.Handle, 0, 100, LWA_ALPHA);
         }
 

@@ -60,9 +60,8 @@ namespace GraphUI.LayoutMark
             // Layered plus transparent, added to the styles the form has, lets mouse clicks pass
             // through to the canvas. Reading Handle creates the window if needed, so this works
             // from the constructor.
-            uint oldNCustomPType = GetWindowLong(this.Handle, GWL_EXSTYLE);
-            uint dwNewLong1 = (uint)(oldNCustomPType | WS_EX_LAYERED | WS_EX_TRANSPARENT);
-            SetWindowLong(this.Handle, GWL_EXSTYLE, dwNewLong1);
+            uint oldLong = GetWindowLong(this.Handle, GWL_EXSTYLE);
+            SetWindowLong(this.Handle, GWL_EXSTYLE, oldLong | WS_EX_LAYERED | WS_EX_TRANSPARENT);
             SetLayeredWindowAttributes(this.Handle, 0, 100, LWA_ALPHA);
         }
 
@@ -86,17 +85,17 @@ namespace GraphUI.LayoutMark
             switch (e.KeyChar)
             {
                 case (char)Keys.Back:
-                case (char)'-':
-                case (char)'0':
-                case (char)'1':
-                case (char)'2':
-                case (char)'3':
-                case (char)'4':
-                case (char)'5':
-                case (char)'6':
-                case (char)'7':
-                case (char)'8':
-                case (char)'9':
+                case '-':
+                case '0':
+                case '1':
+                case '2':
+                case '3':
+                case '4':
+                case '5':
+                case '6':
+                case '7':
+                case '8':
+                case '9':
                     _inputing = true;
                     _isTobeLength = true;
                     break;
@@ -147,9 +146,8 @@ namespace GraphUI.LayoutMark
                             this.textBox_DimText.Tag = tmp;
                             GraphUInterface.OnDimValueChange(_dir, val, true);
                         }
-                        catch(Exception ex)
+                        catch(Exception)
                         {
-                            var re = ex.Message;
                         }
                         
                     }
