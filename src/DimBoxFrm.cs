@@ -142,10 +142,10 @@ namespace GraphUI {
 
         public void setValueFacsimileImg() {
             if (textBox_DimText.Tag != null) {
-                string nLenVal = textBox_DimText.Text;
+                string sLenVal = textBox_DimText.Text;
                 // Only the exact text "0" is cleared, and the Tag is kept, so DimVal is
                 // unaffected.
-                if ("0" == nLenVal) {
+                if ("0" == sLenVal) {
                     textBox_DimText.Text = "";
                 }
             }
