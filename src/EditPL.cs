@@ -78,7 +78,7 @@ namespace GraphUI {
             GraphUInterface._cancletoolTip = new GraphUInterface.CancletoolTipEvent(CancleToopTip);
             GraphUInterface._displayListEvent = new GraphUInterface.UpdateDisplayListEvent(UpdateList);
             GraphUInterface._showCutCornerDlg = new GraphUInterface.ShowCutCornerDlgEvent(CutCornerPoint);
-            GraphUInterface._editBoxFocusEvent = new GraphUInterface.EditBoxFocusEvent(BimBoxFrm_EditBoxFocus);
+            GraphUInterface._editBoxFocusEvent = new GraphUInterface.EditBoxFocusEvent(DimBoxFrm_EditBoxFocus);
             GraphUInterface._rightMenustripEvent = new GraphUInterface.RightMenustrip(ShowMenustrip);
             GraphUInterface._displayCCListEvent = new GraphUInterface.UpdateClosedContour(UpdateOuterContourItem);
             GraphUInterface._getSelectContourLoopEvent = new GraphUInterface.GetSelectContourLoop(GetSelectContourLoop);
@@ -306,9 +306,9 @@ namespace GraphUI {
                 // the next box.
                 for (int i = 0; i < 8; i++) {
                     var edit_win = new DimBoxFrm(createfirtPoint, i + 1, nRect, 0);
-                    edit_win._EditBoxFous = new DimBoxFrm.TabCutfocus(BimBoxFrm_TabEditBoxFous);
-                    edit_win._EditWallLengthEvent = new DimBoxFrm.EditWallLengthEvent(BimBoxFrm_EditBox);
-                    edit_win._DeleteWall2DEvent = new DimBoxFrm.DeleteWall2D(BimBoxFrm_DeleteContour);
+                    edit_win._EditBoxFous = new DimBoxFrm.TabCutfocus(DimBoxFrm_TabEditBoxFocus);
+                    edit_win._EditWallLengthEvent = new DimBoxFrm.EditWallLengthEvent(DimBoxFrm_EditBox);
+                    edit_win._DeleteWall2DEvent = new DimBoxFrm.DeleteWall2D(DimBoxFrm_DeleteContour);
                     edit_win._isFocus = false;
                     edit_win.Owner = this;
                     ListDimBox.Add(edit_win);
@@ -374,7 +374,7 @@ namespace GraphUI {
         /// An index equal to the box count wraps to the first box. If the next box is hidden, focus
         /// also falls back to the first one.
         /// </summary>
-        private void BimBoxFrm_TabEditBoxFous(int nIndex) {
+        private void DimBoxFrm_TabEditBoxFocus(int nIndex) {
             int ListCount = ListDimBox.Count(); ;
             if (nIndex == ListCount) {
                 if (ListDimBox[0].Visible) {
@@ -397,7 +397,7 @@ namespace GraphUI {
         /// Type 1 edits an auxiliary dimension, 2 a contour line's length and 3 its perpendicular
         /// length. Other types are ignored.
         /// </summary>
-        private void BimBoxFrm_EditBox(int nEditType, int nEditIndex, float fVal) {
+        private void DimBoxFrm_EditBox(int nEditType, int nEditIndex, float fVal) {
             if (1 == nEditType) {
                 _ctrl.setDrawAxuDimLen(nEditIndex, fVal);
             }
@@ -409,11 +409,11 @@ namespace GraphUI {
             }
         }
 
-        private void BimBoxFrm_EditBoxFocus(int nIndex) {
-            BimBoxFrm_TabEditBoxFous(nIndex);
+        private void DimBoxFrm_EditBoxFocus(int nIndex) {
+            DimBoxFrm_TabEditBoxFocus(nIndex);
         }
 
-        private void BimBoxFrm_DeleteContour() {
+        private void DimBoxFrm_DeleteContour() {
             _ctrl.removeContourLine();
         }
 
