@@ -232,7 +232,7 @@ namespace GraphUI {
             //创建文本框
             CreateEditWin();
             //隐藏不需要的文本框
-            HideEdieWinEx(nEdit);
+            HideEditWinEx(nEdit);
 
             for (int i = 0; i < nEdit; i++) {
                 lstPoint[i].x = origin_Point.X + lstPoint[i].x;
@@ -273,7 +273,7 @@ namespace GraphUI {
                 ListDimBox[0]._isFocus = true;
             }
 
-            // Boxes beyond nEdit were already hidden by HideEdieWinEx. This hides the ones
+            // Boxes beyond nEdit were already hidden by HideEditWinEx. This hides the ones
             // reserved for points that fell outside the panel.
             int nHideCount = Math.Min(nEdit, ListDimBox.Count()) - nValidEdit;
             if (nHideCount > 0) {
@@ -301,11 +301,11 @@ namespace GraphUI {
 
                 Point mouse_Point = Control.MousePosition;
                 //确保一开始的墙体长标注框不是处于活动状态
-                ycGraph.EditBoxPoint createfirtPoint = new ycGraph.EditBoxPoint(mouse_Point.X, mouse_Point.Y, 0, 0);
+                ycGraph.EditBoxPoint createFirstPoint = new ycGraph.EditBoxPoint(mouse_Point.X, mouse_Point.Y, 0, 0);
                 // Each box gets a number from 1 to 8, which the tab and focus handlers use to find
                 // the next box.
                 for (int i = 0; i < 8; i++) {
-                    var edit_win = new DimBoxFrm(createfirtPoint, i + 1, nRect, 0);
+                    var edit_win = new DimBoxFrm(createFirstPoint, i + 1, nRect, 0);
                     edit_win._EditBoxFous = new DimBoxFrm.TabCutfocus(DimBoxFrm_TabEditBoxFocus);
                     edit_win._EditWallLengthEvent = new DimBoxFrm.EditWallLengthEvent(DimBoxFrm_EditBox);
                     edit_win._DeleteWall2DEvent = new DimBoxFrm.DeleteWall2D(DimBoxFrm_DeleteContour);
@@ -320,7 +320,7 @@ namespace GraphUI {
         /// Keeps the first nEdit visible boxes, hides the rest and focuses the first visible one.
         /// With nEdit of zero, focus returns to the form.
         /// </summary>
-        void HideEdieWinEx(int nEdit) {
+        void HideEditWinEx(int nEdit) {
             bool _isFocus = true;
             int ListCount = 0;
             int ListVisible = 0;
