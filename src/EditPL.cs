@@ -65,7 +65,7 @@ namespace GraphUI {
             superGridControl_Point.PrimaryGrid.DefaultVisualStyles.CellStyles.Default.Alignment = DevComponents.DotNetBar.SuperGrid.Style.Alignment.MiddleCenter;
             _ctrl = new EditPLCtrl();
             _ctrl.Dock = DockStyle.Fill;
-            _ctrl.MouseMove += showToopTip_MouseMove;
+            _ctrl.MouseMove += showToolTip_MouseMove;
 
             // These are static GraphUInterface hooks, so the EditPL constructed last receives
             // them. They are not restored when the form closes.
@@ -75,7 +75,7 @@ namespace GraphUI {
             GraphUInterface._editPointEventPL = new GraphUInterface.EditPointEvent(MovePoint);
             GraphUInterface._showChamferDlg = new GraphUInterface.ShowChamferDlgEvent(ChamferPoint);
             GraphUInterface._showFilletDlg = new GraphUInterface.ShowFilletDlgEvent(FilletPoint);
-            GraphUInterface._cancletoolTip = new GraphUInterface.CancletoolTipEvent(CancleToopTip);
+            GraphUInterface._cancletoolTip = new GraphUInterface.CancletoolTipEvent(CancelToolTip);
             GraphUInterface._displayListEvent = new GraphUInterface.UpdateDisplayListEvent(UpdateList);
             GraphUInterface._showCutCornerDlg = new GraphUInterface.ShowCutCornerDlgEvent(CutCornerPoint);
             GraphUInterface._editBoxFocusEvent = new GraphUInterface.EditBoxFocusEvent(DimBoxFrm_EditBoxFocus);
@@ -484,7 +484,7 @@ namespace GraphUI {
         /// _nToolTip follows the Tag of the point-operation buttons: 0 remove point, 1 chamfer, 2
         /// fillet, 3 cut corner. -1 shows no hint.
         /// </summary>
-        private void showToopTip_MouseMove(object sender, MouseEventArgs e) {
+        private void showToolTip_MouseMove(object sender, MouseEventArgs e) {
             switch (_nToolTip) {
                 case 0:
                     toolTip1.SetToolTip(_ctrl, "点击需要移除的点,右键取消");
@@ -504,7 +504,7 @@ namespace GraphUI {
             }
         }
 
-        private void CancleToopTip() {
+        private void CancelToolTip() {
             _nToolTip = -1;
             toolTip1.RemoveAll();
         }
@@ -607,7 +607,7 @@ namespace GraphUI {
         /// Resets the point-operation mode and the drawing mode to -1. The control is told only
         /// when a mode was active.
         /// </summary>
-        private void CancelDrawingAndPOintOperaton() {
+        private void CancelDrawingAndPointOperation() {
             if (-1 != _nToolTip) {
                 _nToolTip = -1;
                 _ctrl.setPickEditAxuModelType(_nToolTip);
@@ -626,25 +626,25 @@ namespace GraphUI {
         /// </summary>
         private void buttonItem_Undo_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
-            CancelDrawingAndPOintOperaton();
+            CancelDrawingAndPointOperation();
             _ctrl.undo();
         }
 
         private void buttonItem_Redo_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
-            CancelDrawingAndPOintOperaton();
+            CancelDrawingAndPointOperation();
             _ctrl.redo();
         }
 
         private void buttonItem_clearX_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
-            CancelDrawingAndPOintOperaton();
+            CancelDrawingAndPointOperation();
             _ctrl.ClearAll();
         }
 
         private void buttonItem__Restore_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
-            CancelDrawingAndPOintOperaton();
+            CancelDrawingAndPointOperation();
             // Restores from the lists the form holds: those passed in, or those read at the last
             // OK click.
             GraphUInterface.RestoreDefault(_plPtList, _plInnerPtList);
@@ -652,7 +652,7 @@ namespace GraphUI {
 
         private void buttonItem_clearAxuLine_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
-            CancelDrawingAndPOintOperaton();
+            CancelDrawingAndPointOperation();
             _ctrl.clearAxuLine();
         }
 
@@ -664,7 +664,7 @@ namespace GraphUI {
         private void Btn_drawingType(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
             if (-1 != _nToolTip) {
-                CancleToopTip();
+                CancelToolTip();
                 _ctrl.setPickEditAxuModelType(_nToolTip);
             }
             string strType = ((sender as ButtonItem).Tag).ToString();
@@ -680,7 +680,7 @@ namespace GraphUI {
         /// </summary>
         private void Btn_OperationPointType(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
-            CancelDrawingAndPOintOperaton();
+            CancelDrawingAndPointOperation();
             string strType = ((sender as ButtonItem).Tag).ToString();
             if (0 != strType.Length) {
                 _nToolTip = Int32.Parse(strType);
