@@ -534,7 +534,7 @@ namespace GraphUI
             this.buttonItem_Clear.Name = "buttonItem_Clear";
             this.buttonItem_Clear.SubItemsExpandWidth = 14;
             this.buttonItem_Clear.Text = "清空";
-            this.buttonItem_Clear.Click += new System.EventHandler(this.buttonItem_clearX_Click);
+            this.buttonItem_Clear.Click += new System.EventHandler(this.buttonItem_Clear_Click);
             // 
             // buttonItem_Restore
             // 
@@ -544,7 +544,7 @@ namespace GraphUI
             this.buttonItem_Restore.Name = "buttonItem_Restore";
             this.buttonItem_Restore.SubItemsExpandWidth = 14;
             this.buttonItem_Restore.Text = "还原默认";
-            this.buttonItem_Restore.Click += new System.EventHandler(this.buttonItem__Restore_Click);
+            this.buttonItem_Restore.Click += new System.EventHandler(this.buttonItem_Restore_Click);
             // 
             // ribbonBar_Operation
             // 

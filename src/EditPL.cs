@@ -636,13 +636,13 @@ namespace GraphUI {
             _ctrl.redo();
         }
 
-        private void buttonItem_clearX_Click(object sender, EventArgs e) {
+        private void buttonItem_Clear_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
             CancelDrawingAndPointOperation();
             _ctrl.ClearAll();
         }
 
-        private void buttonItem__Restore_Click(object sender, EventArgs e) {
+        private void buttonItem_Restore_Click(object sender, EventArgs e) {
             GraphUInterface.UnSelectNodes();
             CancelDrawingAndPointOperation();
             // Restores from the lists the form holds: those passed in, or those read at the last
