@@ -375,7 +375,7 @@ namespace GraphUI {
         /// also falls back to the first one.
         /// </summary>
         private void DimBoxFrm_TabEditBoxFocus(int nIndex) {
-            int ListCount = ListDimBox.Count(); ;
+            int ListCount = ListDimBox.Count();
             if (nIndex == ListCount) {
                 if (ListDimBox[0].Visible) {
                     ListDimBox[0].Focus();
@@ -1021,7 +1021,7 @@ namespace GraphUI {
                 // Each point is stored as "fb,lineType,x,y,z" and points are joined with ';'. The
                 // trailing ';' is trimmed below. Every point gets the same z. Numbers are written
                 // with '.' whatever the culture, so they hold no extra ','.
-                string str = pt.fb.ToString(CultureInfo.InvariantCulture) + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString(CultureInfo.InvariantCulture) + "," + pt.pt._y.ToString(CultureInfo.InvariantCulture) + "," + z.ToString(CultureInfo.InvariantCulture) + ";"; ;
+                string str = pt.fb.ToString(CultureInfo.InvariantCulture) + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString(CultureInfo.InvariantCulture) + "," + pt.pt._y.ToString(CultureInfo.InvariantCulture) + "," + z.ToString(CultureInfo.InvariantCulture) + ";";
                 strTmp += str;
             }
             mark.size_z = z;
@@ -1065,7 +1065,7 @@ namespace GraphUI {
             foreach (var pt in dxf.OutLineList) {
                 pt.pt._x = pt.pt._x - minx - ((maxx - minx) / 2.0f);
                 pt.pt._y = pt.pt._y - miny - ((maxy - miny) / 2.0f);
-                string str = pt.fb.ToString(CultureInfo.InvariantCulture) + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString(CultureInfo.InvariantCulture) + "," + pt.pt._y.ToString(CultureInfo.InvariantCulture) + "," + z.ToString(CultureInfo.InvariantCulture) + ";"; ;
+                string str = pt.fb.ToString(CultureInfo.InvariantCulture) + "," + pt.lineType.ToString() + "," + pt.pt._x.ToString(CultureInfo.InvariantCulture) + "," + pt.pt._y.ToString(CultureInfo.InvariantCulture) + "," + z.ToString(CultureInfo.InvariantCulture) + ";";
                 strTmp += str;
             }
             mark.depth = z;

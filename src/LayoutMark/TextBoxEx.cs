@@ -197,7 +197,7 @@ namespace GraphUI.LayoutMark
                 return;
             }
             Rectangle r = default(Rectangle);
-            SendMessage(this.Handle, EM_GETRECT, new IntPtr(0), ref r);
+            SendMessage(this.Handle, EM_GETRECT, IntPtr.Zero, ref r);
             // The edit control reads the rectangle as left, top, right and bottom, so Width and
             // Height carry the right and bottom edges. Only Top, Left and Right shape it, and the
             // bottom is always the control height. For example, Width 100 with Left 2 and Right 3
