@@ -13,9 +13,15 @@ namespace GraphUI.LayoutMark
         private const int WS_EX_TRANSPARENT = 0x00000020;//鼠标穿透和不抢焦点
         private const int GWL_STYLE = (-16);
         private const int GWL_EXSTYLE = (-20);
-        private const int LWA_ALPHA = 2;        /// <summary>/// 设置指定窗体的属性         /// </summary>
+        private const int LWA_ALPHA = 2;
+        /// <summary>
+        /// 设置指定窗体的属性
+        /// </summary>
         [DllImport("user32", EntryPoint = "SetWindowLong")]
-        private static extern uint SetWindowLong(System.IntPtr hwnd, int nIndex, uint dwNewLong);     /// <summary>/// 取出指定窗体的属性         /// </summary>
+        private static extern uint SetWindowLong(System.IntPtr hwnd, int nIndex, uint dwNewLong);
+        /// <summary>
+        /// 取出指定窗体的属性
+        /// </summary>
         [DllImport("user32", EntryPoint = "GetWindowLong")]
         private static extern uint GetWindowLong(System.IntPtr hwnd, int nIndex);
         [DllImport("user32", EntryPoint = "SetLayeredWindowAttributes")]
